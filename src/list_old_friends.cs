@@ -91,8 +91,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
         }
 
         /// <summary>
-        /// Always returns -1 as written, so delete_person and Delete_oldFriends return early, and
-        /// adiciona_pessoa always takes the insert-and-trim path.
+        /// Index of the photo showing that user, or -1 when the user is not in the list.
         /// </summary>
         private int procura_pessoa_em_lista(WellaVio.Business.Users.User pessoa)
         {
@@ -105,6 +104,8 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
             for (int i = 0; i < list_people.Count; i++)
             {
                 WellaVio.Forms.Norlezo.photography d = list_people[i];
+                if (d.user == pessoa)
+                    return i;
             }
 
             return -1;
@@ -119,7 +120,11 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
                 if (ct.GetType() == typeof(WellaVio.Forms.Norlezo.photography))
                 {
                     WellaVio.Forms.Norlezo.photography d = (WellaVio.Forms.Norlezo.photography)ct;
-
+                    if (d.user == pessoa)
+                    {
+                        grupo_de_negados.Controls.Remove(d);
+                        break;
+                    }
                 }
 
 
@@ -189,7 +194,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
                 bgApplication.DoEvents();
 
 
-            if (list_people.Count > maximo_fotos)
+            if (list_people.Count > maximo_pessoas)
             {
                 ((System.ComponentModel.Component)(list_people[maximo_pessoas])).Dispose();
                 list_people.RemoveAt(maximo_pessoas);

@@ -12,11 +12,27 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
 
         private ContextMenu popup_systray;
 
+        private Form main;
+
+        /// <summary>
+        /// Puts the tray button on the main window and builds the tray icon that it shows.
+        /// </summary>
+        public mttButton(Form main)
+        {
+            this.main = main;
+            MTTButton1 = new MinTrayBtn(main);
+            MTTButton1.MinTrayBtnClicked += new System.EventHandler(this.MTTButton_MinTrayBtnClicked);
+            criar_icon_systray();
+        }
+
         private void criar_icon_systray()
         {
             criar_popup_menu();
             this.icon_systray = new NotifyIcon();
             this.icon_systray.ContextMenu = this.popup_systray;
+            this.icon_systray.Icon = main.Icon;
+            this.icon_systray.Text = main.Text;
+            this.icon_systray.BalloonTipText = main.Text;
             // Hidden until the tray button is clicked; double-clicking hides it again.
             this.icon_systray.Visible = false;
             this.icon_systray.DoubleClick += new System.EventHandler(this.icon_systray_DoubleClick);
@@ -34,6 +50,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
 
         private void popup_sair_click(object sender, EventArgs e)
         {
+            main.Close();
         }
         private void icon_systray_DoubleClick(object sender, EventArgs e)
         {

@@ -55,6 +55,13 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
         {
             get { return _us; }
         }
+        /// <summary>
+        /// RestriceAccess for Add, NoAccessType for Remove.
+        /// </summary>
+        public WellaVio.Types.Enums2.AccessTypes AccessType
+        {
+            get { return _inOut; }
+        }
 
     }
 }

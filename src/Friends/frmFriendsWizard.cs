@@ -18,6 +18,9 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
         {
             InitializeComponent();
             //
+            current_us = us;
+            timer_searches = new Timer_searches();
+            timer_searches.do_pesquisa += new System.EventHandler(temporizador_pesquisas_do_pesquisa);
             result = new FriendsResult();
         }
         #region Defenições
@@ -37,7 +40,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
 
         private void btnSearch_Click(object sender, System.EventArgs e)
         {
-          
+            pesquisa_cartao();
         }
        
         #endregion
@@ -126,6 +129,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
             if (lUserStatus != null)
                 lUserStatus.BackColor = GetAccessColor();
 
+            show_user_data();
             RefreshPage2Title();
         }
         #endregion
@@ -202,6 +206,18 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
         }
 
         /// <summary>
+        /// Mostra os dados do utilizador seleccionado
+        /// </summary>
+        private void show_user_data()
+        {
+            number.Text = current_us.CardNumber;
+            validate_date.Text = current_us.ExpirationDate.ToShortDateString();
+            txtname.Text = current_us.Name;
+            id.Text = current_us.Id;
+            foto_user.user = current_us;
+        }
+
+        /// <summary>
         /// Refresh page2 title according to access type chosen
         /// </summary>
         private void RefreshPage2Title()
@@ -234,7 +250,12 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
             // The label is set to red before any result, so a failure message shows as an error.
             label_erro.ForeColor = Color.Red;
 
-            var r = false;
+            utilizador_actual = User.GetByCardNumber(cardnumber);
+            var r = utilizador_actual != null;
+            if (r)
+                info_encontrou_cartao();
+            else
+                label_erro.Text = "User not found";
             bgWizard1.NextEnabled = r;
             return r;
         }
@@ -244,6 +265,8 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
 
         private void Confirma_permissao()
         {
+            WellaVio.Types.Enums2.AccessTypes access = radio_add.Checked ? WellaVio.Types.Enums2.AccessTypes.RestriceAccess : WellaVio.Types.Enums2.AccessTypes.NoAccessType;
+            result = new FriendsResult(current_us, access, radio_add.Checked ? "Add" : "Remove", txt_observations.Text);
         }
         #endregion
 
@@ -746,6 +769,8 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
             this.bgWizardPage2.Size = new System.Drawing.Size(506, 327);
             this.bgWizardPage2.TabIndex = 2;
             this.bgWizardPage2.Title = null;
+            this.bgWizardPage2.ShowFromNext += new System.EventHandler(this.bgWizardPage2_ShowFromNext);
+            this.bgWizardPage2.CloseFromNext += new WellaVio.Forms.Wizard.PageEventHandler(this.bgWizardPage2_CloseFromNext);
             // 
             // bgWizardHeader1
             // 

@@ -135,6 +135,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
         #endregion
         private static frmTesterWizard form;
         private IntPtr hWaveIn;
+        private bool recording;
         private FilterInfoCollection filterInfoCollection;
         private VideoCaptureDevice videoCaptureDevice;
 
@@ -243,8 +244,33 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
 
         }
 
+        /// <summary>
+        /// The first press opens wave-in device 0 (plain PCM, 8 kHz, 16-bit mono) and starts it;
+        /// the next press stops it. The button's text says which press comes next.
+        /// </summary>
         private void bgBtnTest_Click(object sender, EventArgs e)
         {
+            if (!recording)
+            {
+                WAVEFORMATEX format = new WAVEFORMATEX();
+                format.wFormatTag = 1;
+                format.nChannels = 1;
+                format.nSamplesPerSec = 8000;
+                format.wBitsPerSample = 16;
+                format.nBlockAlign = (short)(format.nChannels * format.wBitsPerSample / 8);
+                format.nAvgBytesPerSec = format.nSamplesPerSec * format.nBlockAlign;
+                // Flags 0 (CALLBACK_NULL): no callback is asked for.
+                if (hWaveIn == IntPtr.Zero && waveInOpen(out hWaveIn, 0, format, null, IntPtr.Zero, 0) != 0)
+                    return;
+                waveInStart(hWaveIn);
+                bgBtnTest.Text = "Stop";
+            }
+            else
+            {
+                waveInStop(hWaveIn);
+                bgBtnTest.Text = "Start";
+            }
+            recording = !recording;
         }
 
         /// <summary>
@@ -589,7 +615,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
             this.bgBtnTest.ShowShortcut = false;
             this.bgBtnTest.Size = new System.Drawing.Size(75, 51);
             this.bgBtnTest.TabIndex = 0;
-            this.bgBtnTest.Text = "bgButton1";
+            this.bgBtnTest.Text = "Start";
             this.bgBtnTest.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.bgBtnTest.Tipo = WellaVio.Forms.Common.bgButton.Tipos.Button;
             this.bgBtnTest.UseVisualStyleBackColor = true;
