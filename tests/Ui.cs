@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -18,6 +19,19 @@ namespace MultiFunctionEntertainment.Tests
     /// </summary>
     static class Ui
     {
+        /// <summary>
+        /// The program reads its sounds beside the program, which under dotnet test is the test
+        /// host's folder: they are put there once.
+        /// </summary>
+        static Ui()
+        {
+            foreach (string sound in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.wav"))
+            {
+                string beside = Path.Combine(Application.StartupPath, Path.GetFileName(sound));
+                if (!File.Exists(beside)) File.Copy(sound, beside);
+            }
+        }
+
         public static frmMain StartMain()
         {
             frmMain main = new frmMain();
