@@ -17,7 +17,7 @@ namespace MultiFunctionEntertainment.Tests
         {
             foreach (AlarmClock alarm in Application.OpenForms.OfType<AlarmClock>().ToList())
                 alarm.Dispose();
-            main.Dispose();
+            Ui.Close(main);
         }
 
         private AlarmClock ClickClock()

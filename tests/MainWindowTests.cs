@@ -18,7 +18,7 @@ namespace MultiFunctionEntertainment.Tests
 
         public void Dispose()
         {
-            main.Dispose();
+            Ui.Close(main);
         }
 
         [Fact]

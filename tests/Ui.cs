@@ -41,6 +41,15 @@ namespace MultiFunctionEntertainment.Tests
         }
 
         /// <summary>
+        /// Disposes a main window, with the grid's reselect timer that would outlive it.
+        /// </summary>
+        public static void Close(frmMain main)
+        {
+            Field<System.Windows.Forms.Timer>(Field<object>(main, "gridBase"), "_timerchange").Stop();
+            main.Dispose();
+        }
+
+        /// <summary>
         /// Pumps messages until the condition holds or five seconds pass.
         /// </summary>
         public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)

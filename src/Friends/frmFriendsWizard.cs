@@ -211,7 +211,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
         private void show_user_data()
         {
             number.Text = current_us.CardNumber;
-            validate_date.Text = current_us.ExpirationDate.ToShortDateString();
+            validate_date.Text = WellaVio.Forms.Common.bgConv.DateToStr(current_us.ExpirationDate, "");
             txtname.Text = current_us.Name;
             id.Text = current_us.Id;
             foto_user.user = current_us;
