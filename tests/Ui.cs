@@ -41,12 +41,13 @@ namespace MultiFunctionEntertainment.Tests
         }
 
         /// <summary>
-        /// Disposes a main window, with the grid's reselect timer that would outlive it.
+        /// Disposes a main window, then stops the grid's reselect timer, which its rows' removal
+        /// may start and which would outlive it.
         /// </summary>
         public static void Close(frmMain main)
         {
-            Field<System.Windows.Forms.Timer>(Field<object>(main, "gridBase"), "_timerchange").Stop();
             main.Dispose();
+            Field<System.Windows.Forms.Timer>(Field<object>(main, "gridBase"), "_timerchange").Stop();
         }
 
         /// <summary>
