@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace WellaVio.Norlezo.MultiFunctionEntertainment
 {
     /// <summary>
-    /// Dialog that picks a group of people to look up; every exit shown here closes it with
-    /// DialogResult.Cancel, and OK is set only through finaliza.
+    /// Dialog that picks a group of people to look up; a person picked from the list of a group
+    /// closes it with OK through finaliza, and Exit or Escape close it with DialogResult.Cancel.
     /// </summary>
     public class types_people : FormBase
     {
@@ -47,11 +47,11 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
         }
 
         /// <summary>
-        /// Sets OK and closes; the chosen user passed in is not stored anywhere, so callers learn
-        /// only the result code.
+        /// Keeps the chosen user in user, sets OK and closes.
         /// </summary>
         private void finaliza(Business.Users.User ut)
         {
+            user = ut;
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -65,20 +65,34 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
             Close();
         }
 
+        /// <summary>
+        /// Lists the people of that kind (everyone when null); a pick ends the search with that person.
+        /// </summary>
+        private void mostra_pessoas(string tipo_pessoa)
+        {
+            Business.Users.User escolhido = search_functions.escolhe_pessoa(this, tipo_pessoa);
+            if (escolhido != null)
+                finaliza(escolhido);
+        }
+
         private void mostra_alunos(search_functions.SearchType tipo_pesquisa)
         {
+            mostra_pessoas("student");
         }
 
         private void mostra_professores(search_functions.SearchType tipo_pesquisa)
         {
+            mostra_pessoas("teacher");
         }
 
         private void mostra_funcionarios(search_functions.SearchType tipo_pesquisa)
         {
+            mostra_pessoas("staff");
         }
 
         private void mostra_todos(search_functions.SearchType tipo_pesquisa)
         {
+            mostra_pessoas(null);
         }
 
         private void btn_sair_Click(object sender, EventArgs e)
@@ -104,11 +118,11 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
         }
 
         /// <summary>
-        /// A name search currently just cancels, so the caller sees the same result as Exit.
+        /// A name search lists everyone, narrowed by the name typed.
         /// </summary>
         private void pesquisa_todos()
         {
-            cancel();
+            mostra_todos(tipo_pesquisa);
         }
 
         #region Designer

@@ -9,42 +9,57 @@ namespace WellaVio.Business.Users
 {
     public class User
     {
-        private static Dictionary<string, User> users;
+        private static List<User> users;
 
         public string CardNumber { get; private set; }
         public string Name { get; private set; }
         public string Id { get; private set; }
         public DateTime ExpirationDate { get; private set; }
+        /// <summary>student, teacher or staff</summary>
+        public string Kind { get; private set; }
+        public string Schedule { get; private set; }
+
+        /// <summary>
+        /// The users of the file, in its order.
+        /// </summary>
+        public static List<User> All
+        {
+            get
+            {
+                if (users == null)
+                    users = Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "users.txt"));
+                return users;
+            }
+        }
 
         /// <summary>
         /// The user holding that card, or null; the same card always answers the same instance.
         /// </summary>
         public static User GetByCardNumber(string cardNumber)
         {
-            if (users == null)
-                users = Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "users.txt"));
-            User user;
-            users.TryGetValue(cardNumber, out user);
-            return user;
+            return All.Find(u => u.CardNumber == cardNumber);
         }
 
         /// <summary>
-        /// One user a line: card number;name;id;expiration date (yyyy-MM-dd). Lines starting with # are notes.
+        /// One user a line: card number;name;id;expiration date (yyyy-MM-dd);kind;schedule. Lines
+        /// starting with # are notes.
         /// </summary>
-        private static Dictionary<string, User> Load(string path)
+        private static List<User> Load(string path)
         {
-            Dictionary<string, User> read = new Dictionary<string, User>();
+            List<User> read = new List<User>();
             foreach (string line in File.ReadAllLines(path))
             {
                 string[] fields = line.Split(';');
-                if (line.StartsWith("#") || fields.Length < 4) continue;
-                read[fields[0].Trim()] = new User
+                if (line.StartsWith("#") || fields.Length < 6) continue;
+                read.Add(new User
                 {
                     CardNumber = fields[0].Trim(),
                     Name = fields[1].Trim(),
                     Id = fields[2].Trim(),
-                    ExpirationDate = DateTime.ParseExact(fields[3].Trim(), "yyyy-MM-dd", CultureInfo.InvariantCulture)
-                };
+                    ExpirationDate = DateTime.ParseExact(fields[3].Trim(), "yyyy-MM-dd", CultureInfo.InvariantCulture),
+                    Kind = fields[4].Trim(),
+                    Schedule = fields[5].Trim()
+                });
             }
             return read;
         }

@@ -53,7 +53,6 @@ namespace MultiFunctionEntertainment.Tests
 
         [Theory]
         [InlineData("btn_sair")]
-        [InlineData("btn_pessoas")]
         [InlineData("Escape")]
         public void Schedule_opens_the_people_search_which_each_exit_closes_with_cancel(string exit)
         {
