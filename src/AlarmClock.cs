@@ -48,6 +48,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
 
         private void bgButtonStop_Click(object sender, EventArgs e)
         {
+            timer1.Stop();
             bgButtonStart.Enabled = true;
             bgButtonStop.Enabled = false;
             // Both players are stopped because the one that fired isn't tracked.

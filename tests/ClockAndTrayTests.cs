@@ -67,7 +67,7 @@ namespace MultiFunctionEntertainment.Tests
         }
 
         [Fact]
-        public void Clock_keeps_one_alarm_clock_shown_again_after_hide_and_new_after_close()
+        public void Clock_keeps_one_alarm_clock_shown_again_after_hide_stopped_by_stop_and_new_after_close()
         {
             AlarmClock alarm = ClickClock();
             Ui.Find<Button>(alarm, "bgButtonStart").PerformClick();
@@ -77,6 +77,8 @@ namespace MultiFunctionEntertainment.Tests
             Assert.Same(alarm, ClickClock());
             Assert.True(alarm.Visible);
             Assert.True(Ui.Field<Timer>(alarm, "timer1").Enabled);
+            Ui.Find<Button>(alarm, "bgButtonStop").PerformClick();
+            Assert.False(Ui.Field<Timer>(alarm, "timer1").Enabled);
 
             Ui.Find<Button>(alarm, "btnClose").PerformClick();
             Assert.NotSame(alarm, ClickClock());
@@ -96,9 +98,11 @@ namespace MultiFunctionEntertainment.Tests
         }
 
         [Fact]
-        public void Minimising_shows_the_tray_icon_whose_close_item_closes_the_window()
+        public void Minimising_shows_the_tray_icon_whose_close_item_closes_the_window_and_disposes_the_icon()
         {
             NotifyIcon icon = Ui.Field<mttButton>(main, "trayButton").icon_systray;
+            bool disposed = false;
+            icon.Disposed += (sender, e) => disposed = true;
             Assert.False(icon.Visible);
 
             main.WindowState = FormWindowState.Minimized;
@@ -107,6 +111,7 @@ namespace MultiFunctionEntertainment.Tests
             Assert.True(icon.Visible);
             icon.ContextMenu.MenuItems[0].PerformClick();
             Assert.True(main.IsDisposed);
+            Assert.True(disposed);
         }
     }
 }

@@ -116,14 +116,18 @@ namespace MultiFunctionEntertainment.Tests
         }
 
         [Fact]
-        public void Wizard_opened_with_a_user_can_go_on_at_once()
+        public void Wizard_opened_with_a_user_shows_its_card_found_and_can_go_on_at_once()
         {
             using (frmFriendsWizard wizard = new frmFriendsWizard(User.GetByCardNumber("1002")))
             {
                 wizard.Show();
                 Application.DoEvents();
 
+                Assert.Equal("1002", Ui.Find<TextBox>(wizard, "user_num").Text);
+                Assert.Equal("User found", Ui.Find<bgLabel>(wizard, "lbl_user_dont_exist").Text);
                 Assert.True(Ui.Find<Button>(wizard, "btnNext").Enabled);
+                Ui.Find<Button>(wizard, "btnSearch").PerformClick();
+                Assert.Equal("User found", Ui.Find<bgLabel>(wizard, "lbl_user_dont_exist").Text);
             }
         }
     }

@@ -277,7 +277,12 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
         private void frmFriendsWizard_Load(object sender, EventArgs e)
         {
             if (current_us != null)
+            {
+                // The user came from a list: the field shows its card, found without a search.
+                selected_person_from_list = true;
+                user_num.Text = current_us.CardNumber;
                 bgWizard1.NextEnabled = true;
+            }
         }
 
         #endregion
