@@ -21,12 +21,13 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
 
 
         /// <summary>
-        /// Blocks until the window is closed. The form is not disposed here.
+        /// Blocks until the window is closed, then disposes the form.
         /// </summary>
         public static void Run()
         {
             helpForm local = new helpForm();
             local.ShowDialog();
+            local.Dispose();
         }
 
         /// <summary>

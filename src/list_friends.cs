@@ -181,6 +181,8 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
                 ((System.ComponentModel.Component)(lista_pessoas[maximo_pessoas])).Dispose();
                 lista_pessoas.RemoveAt(maximo_pessoas);
             }
+
+            _control.ResumeLayout(false);
         }
 
         /// <summary>

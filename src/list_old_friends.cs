@@ -188,6 +188,8 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
 
             Mover();
 
+            _control.ResumeLayout();
+
             // Pumps messages until Mover clears move, so the animation finishes before the
             // overflow entry is disposed.
             while (move)
@@ -237,6 +239,8 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
             move = true;
 
             Mover();
+
+            _control.ResumeLayout();
 
 
             while (move)

@@ -45,12 +45,14 @@ namespace WellaVio.Devices.Webcam.DirectShow
     public delegate void NewFrameEventHandler(object sender, WellaVio.Devices.Webcam.Video.NewFrameEventArgs eventArgs);
 
     /// <summary>
-    /// Once started, raises NewFrame about 15 times a second with a generated test picture: colour
-    /// bars that move one step each frame, under the frame number.
+    /// Once started, raises NewFrame about 15 times a second, on its own thread as a capture device
+    /// does, with a generated test picture: colour bars that move one step each frame, under the
+    /// frame number. Stop waits for that thread, so no frame comes once it returns.
     /// </summary>
     public class VideoCaptureDevice
     {
-        private System.Windows.Forms.Timer clock;
+        private System.Threading.Thread worker;
+        private volatile bool stopping;
         private int frameNumber;
 
         public event NewFrameEventHandler NewFrame;
@@ -68,11 +70,26 @@ namespace WellaVio.Devices.Webcam.DirectShow
 
         public void Start()
         {
-            if (clock != null) return;
-            clock = new System.Windows.Forms.Timer();
-            clock.Interval = 66;
-            clock.Tick += (sender, e) => RaiseFrame();
-            clock.Start();
+            if (worker != null) return;
+            stopping = false;
+            worker = new System.Threading.Thread(() =>
+            {
+                while (!stopping)
+                {
+                    RaiseFrame();
+                    System.Threading.Thread.Sleep(66);
+                }
+            });
+            worker.IsBackground = true;
+            worker.Start();
+        }
+
+        public void Stop()
+        {
+            if (worker == null) return;
+            stopping = true;
+            worker.Join();
+            worker = null;
         }
 
         private void RaiseFrame()

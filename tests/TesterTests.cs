@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WellaVio.Forms.Data;
 using WellaVio.Forms.Wizard;
 using WellaVio.Norlezo.MultiFunctionEntertainment;
+using WellaVio.Devices.Webcam.DirectShow;
 using WellaVio.Norlezo.MultiFunctionEntertainment.Tester;
 using Xunit;
 
@@ -50,6 +54,33 @@ namespace MultiFunctionEntertainment.Tests
             Ui.Find<Button>(tester, "bgBtnStart").PerformClick();
 
             Assert.True(Ui.WaitFor(() => camera.Image != null));
+        }
+
+        [Fact]
+        public void Camera_frames_reach_the_picture_box_on_its_thread_each_replaced_frame_is_freed_and_each_device_started_stops()
+        {
+            Ui.Find<RadioButton>(tester, "bgrbWebcam").Checked = true;
+            Next(2);
+            PictureBox camera = Ui.Find<PictureBox>(tester, "camera");
+            List<int> threads = new List<int>();
+            camera.Invalidated += (sender, e) => { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); };
+            Func<VideoCaptureDevice> device = () => Ui.Field<VideoCaptureDevice>(tester, "videoCaptureDevice");
+            Func<VideoCaptureDevice, bool> running = d => Ui.Field<Thread>(d, "worker") != null;
+            Button start = Ui.Find<Button>(tester, "bgBtnStart");
+            start.PerformClick();
+            VideoCaptureDevice first = device();
+            start.PerformClick();
+            Assert.False(running(first));
+
+            Assert.True(Ui.WaitFor(() => camera.Image != null));
+            Image shown = camera.Image;
+            Assert.True(Ui.WaitFor(() => camera.Image != shown));
+            Assert.Throws<ArgumentException>(() => shown.Width);
+            lock (threads) Assert.All(threads, id => Assert.Equal(Thread.CurrentThread.ManagedThreadId, id));
+
+            VideoCaptureDevice second = device();
+            tester.Close();
+            Assert.False(running(second));
         }
 
         [Fact]

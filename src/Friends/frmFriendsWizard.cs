@@ -314,6 +314,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
             frmFriendsWizard novo = new frmFriendsWizard(ut);
             
             DialogResult result = novo.ShowDialog();
+            novo.Dispose();
 
             return novo.result;
         }

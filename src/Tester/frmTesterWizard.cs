@@ -31,12 +31,9 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
 
         private void InitWizard()
         {
-            bgPageListDevices.ShowFromNext += BgPageListDevices_ShowFromNext;
-            bgWizardPage1.ShowFromNext += BgWizardPage1_ShowFromNext;
             bgPageWebcam.ShowFromNext += BgPageWebcam_ShowFromNext;
             bgWizardPage4.ShowFromNext += BgPageMicrophone_ShowFromNext;
             bgWizardPage1.ShowFromBack += BgWizardPage1_ShowFromBack;
-            bgPageListDevices.ShowFromBack += BgPageListDevices_ShowFromBack;
             bgPageWebcam.ShowFromBack += BgPageWebcam_ShowFromBack;
         }
 
@@ -62,6 +59,8 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
         private const int WM_CAP_SET_PREVIEW = WM_CAP + 50;
         private const int WM_CAP_SET_PREVIEWRATE = WM_CAP + 52;
         private const int WM_CAP_SET_SCALE = WM_CAP + 53;
+        private const int WS_CHILD = 0x40000000;
+        private const int WS_VISIBLE = 0x10000000;
         IntPtr captureWindow;
         #endregion
         #region WINMM.DLL
@@ -170,7 +169,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
             
             // The capture window is a child of the camera picture box, created at 640x480 at its
             // top-left corner, so the native preview paints inside that control.
-            captureWindow = capCreateCaptureWindow("Webcam", 0,
+            captureWindow = capCreateCaptureWindow("Webcam", WS_CHILD | WS_VISIBLE,
                 0, 0, 640, 480, this.camera.Handle, 0);
 
             // WM_CAP_DRIVER_CONNECT returns nonzero only when driver 0 connected, so preview is
@@ -225,7 +224,8 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
             if (CBCamera.SelectedIndex < 0)
                 return;
             // CBCamera was filled in the same order as filterInfoCollection, so the combo index
-            // picks the matching device's moniker.
+            // picks the matching device's moniker. The device started before is stopped first.
+            videoCaptureDevice.Stop();
             videoCaptureDevice = new VideoCaptureDevice(filterInfoCollection[CBCamera.SelectedIndex].MonikerString);
             videoCaptureDevice.NewFrame += VideoCaptureDevice_NewFrame;
             videoCaptureDevice.Start();
@@ -235,8 +235,15 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
         private void VideoCaptureDevice_NewFrame(object sender, Devices.Webcam.Video.NewFrameEventArgs eventArgs)
         {
             // The frame is cloned so the picture box holds its own bitmap, separate from the event
-            // arguments.
-            camera.Image = (Bitmap)eventArgs.Frame.Clone();
+            // arguments. Frames come on the device's thread: the picture box is set on its own, and
+            // the frame it showed before is freed.
+            Bitmap frame = (Bitmap)eventArgs.Frame.Clone();
+            camera.BeginInvoke(new Action(() =>
+            {
+                Image previous = camera.Image;
+                camera.Image = frame;
+                previous?.Dispose();
+            }));
         }
 
         private void bgWizardHeader1_Load(object sender, EventArgs e)
@@ -329,6 +336,12 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            // Closing stops the camera and disconnects the capture driver.
+            if (disposing)
+            {
+                videoCaptureDevice?.Stop();
+                SendMessage(captureWindow, WM_CAP_DRIVER_DISCONNECT, 0, 0);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
