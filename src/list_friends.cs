@@ -178,7 +178,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
             // maximo_pessoas has been pushed past the last slot and is disposed.
             if (lista_pessoas.Count > maximo_fotos)
             {
-                ((System.ComponentModel.Component)(lista_pessoas[maximo_pessoas])).Dispose();
+                lista_pessoas[maximo_pessoas].Dispose();
                 lista_pessoas.RemoveAt(maximo_pessoas);
             }
 
@@ -207,9 +207,9 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
                 {
 
                     if (direccao == direccao_movimento.EsquerdaDireita)
-                        ((Control)(lista_pessoas[i])).Location = new Point((int)(Width * i + (Width - width_foto) / 2 + x0 + ScrollStep * chg), y0);
+                        lista_pessoas[i].Location = new Point((int)(Width * i + (Width - width_foto) / 2 + x0 + ScrollStep * chg), y0);
                     else
-                        ((Control)(lista_pessoas[i])).Location = new Point((int)(x0 + (Width - width_foto) / 2 - (Width * i + ScrollStep * chg)), y0);
+                        lista_pessoas[i].Location = new Point((int)(x0 + (Width - width_foto) / 2 - (Width * i + ScrollStep * chg)), y0);
 
                 }
             }

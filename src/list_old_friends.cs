@@ -150,7 +150,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
 
 
             for (int n = i; n < list_people.Count; n++)
-                ((Control)(list_people[n])).Top -= height_foto + pos_foto_inicial;
+                list_people[n].Top -= height_foto + pos_foto_inicial;
 
             _control.Invalidate();
         }
@@ -198,7 +198,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
 
             if (list_people.Count > maximo_pessoas)
             {
-                ((System.ComponentModel.Component)(list_people[maximo_pessoas])).Dispose();
+                list_people[maximo_pessoas].Dispose();
                 list_people.RemoveAt(maximo_pessoas);
                 _control.Invalidate();
 
@@ -250,7 +250,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
             // already back to maximo_pessoas.
             if (position < 0 && list_people.Count > maximo_fotos)
             {
-                ((System.ComponentModel.Component)(list_people[maximo_pessoas])).Dispose();
+                list_people[maximo_pessoas].Dispose();
                 list_people.RemoveAt(maximo_pessoas);
                 _control.Invalidate();
 
@@ -275,7 +275,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
             for (int i = 0; i < maximo_pessoas; i++)
             {
                 if (list_people[i] != null)
-                    ((Control)(list_people[i])).Location = new Point(x0, (int)(Height * i + (Height - height_foto) / 2 + y0 + ScrollStep * chg));
+                    list_people[i].Location = new Point(x0, (int)(Height * i + (Height - height_foto) / 2 + y0 + ScrollStep * chg));
             }
 
             ScrollStep++;
@@ -302,22 +302,22 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
 
             foto.tamanho_foto = new SizeF(width_foto, height_foto);
 
-            ((Control)(foto)).Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold, GraphicsUnit.Point, (Byte)(0));
+            foto.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold, GraphicsUnit.Point, (Byte)(0));
 
-            ((Control)(foto)).Left = x;
-            ((Control)(foto)).Top = y;
+            foto.Left = x;
+            foto.Top = y;
             foto.cor_fundo_texto = Color.White;
             foto.cor_texto = Color.Black;
 
             foto.show_details = true;
 
-            ((Control)(foto)).Width = width_foto + width_detalhes;
-            ((Control)(foto)).Height = height_foto;
+            foto.Width = width_foto + width_detalhes;
+            foto.Height = height_foto;
 
             foto.cor_fundo_detalhe_1 = Color.White;
             foto.cor_fundo_detalhe_2 = Color.Red;
 
-            ((Control)(foto)).Click += foto_Click;
+            foto.Click += foto_Click;
 
 
             return foto;

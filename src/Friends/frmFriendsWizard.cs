@@ -313,7 +313,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Friends
         {
             frmFriendsWizard novo = new frmFriendsWizard(ut);
             
-            DialogResult result = novo.ShowDialog();
+            novo.ShowDialog();
             novo.Dispose();
 
             return novo.result;

@@ -132,7 +132,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Main
         /// </summary>
         public void AddFriend(AccessResults access)
         {
-            string userName = System.Windows.Forms.SystemInformation.UserName.ToString();            
+            string userName = System.Windows.Forms.SystemInformation.UserName;            
             grid.Rows.Insert(0, GetIconUser(), userName, (DateTime.Now.Date).Day.ToString() + "/" + (DateTime.Now.Date).Month.ToString() + "/" + (DateTime.Now.Date).Year.ToString());
             grid.Rows[0].Selected = true;
             bgApplication.DoEvents();

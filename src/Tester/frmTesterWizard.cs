@@ -161,7 +161,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
                 WAVEINCAPS WIC = new WAVEINCAPS();
                 // cbwic tells winmm the size of the structure being filled; device names come back
                 // in at most 32 characters.
-                waveInGetDevCaps(i, out WIC, (int)Marshal.SizeOf(typeof(WAVEINCAPS)));
+                waveInGetDevCaps(i, out WIC, Marshal.SizeOf(typeof(WAVEINCAPS)));
                 griddevices.Rows.Add(new object[] { WIC.szPname });
             }
 
