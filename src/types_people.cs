@@ -102,9 +102,9 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
 
         private void horarios_tipo_pessoa_KeyUp(object sender, KeyEventArgs e)
         {
-            // Key value 27 is Escape, so Escape cancels like the Exit button. This fires only when
-            // the form itself receives KeyUp.
-            if (e.KeyValue == 27)
+            // Escape cancels like the Exit button. This fires only when the form itself receives
+            // KeyUp.
+            if (e.KeyCode == Keys.Escape)
                 cancel();
         }
 
