@@ -35,10 +35,10 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
             // Stop.
             lblStatus.Checked = false;
             InitSound();
-            InitSound1();
+            InitSchoolSound();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void bgButtonStart_Click(object sender, EventArgs e)
         {
             timer1.Start();
             lblStatus.Checked = true;
@@ -105,7 +105,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
             Alarm = new SoundPlayer(Application.StartupPath + @"\alarm clock.wav");
         }
 
-        public void InitSound1()
+        public void InitSchoolSound()
         {
             if (!File.Exists(Application.StartupPath + @"\school alarm clock.wav")) return;
             SchoolAlarm = new SoundPlayer(Application.StartupPath + @"\school alarm clock.wav");
@@ -185,7 +185,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment
             bgButtonStart.TabIndex = 4;
             bgButtonStart.Text = "Start";
             bgButtonStart.UseVisualStyleBackColor = true;
-            bgButtonStart.Click += new EventHandler(button1_Click);
+            bgButtonStart.Click += new EventHandler(bgButtonStart_Click);
             // 
             // bgButtonStop
             // 
