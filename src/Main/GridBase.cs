@@ -106,10 +106,10 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Main
         public void AddLogin(AccessResults access)
         {
             string name = System.Windows.Forms.SystemInformation.ComputerName;
-            IPHostEntry HosyEntry;
+            IPHostEntry hostEntry;
             String ipAdd = "?";
-            HosyEntry = Dns.GetHostEntry(Dns.GetHostName());
-            foreach (IPAddress IPA in HosyEntry.AddressList)
+            hostEntry = Dns.GetHostEntry(Dns.GetHostName());
+            foreach (IPAddress IPA in hostEntry.AddressList)
             {
                 // Keeps the last IPv4 address found, or "?" if there is none.
                 if (IPA.AddressFamily.ToString() == "InterNetwork")
@@ -148,10 +148,10 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Main
         {            
             string name = System.Windows.Forms.SystemInformation.ComputerName;
             AccessResults results = new AccessResults();
-            IPHostEntry HosyEntry;
+            IPHostEntry hostEntry;
             String ipAdd = "?";
-            HosyEntry = Dns.GetHostEntry(Dns.GetHostName());
-            foreach (IPAddress IPA in HosyEntry.AddressList)
+            hostEntry = Dns.GetHostEntry(Dns.GetHostName());
+            foreach (IPAddress IPA in hostEntry.AddressList)
             {
                 if (IPA.AddressFamily.ToString() == "InterNetwork")
                 {
