@@ -89,7 +89,7 @@ namespace MultiFunctionEntertainment.Tests
             Ui.Find<RadioButton>(tester, "bgRbMicro").Checked = true;
             Next(2);
 
-            Assert.True(Ui.Find<bgWizardPage>(tester, "bgWizardPage4").Visible);
+            Assert.True(Ui.Find<bgWizardPage>(tester, "bgPageMicrophone").Visible);
             Button test = Ui.Find<Button>(tester, "bgBtnTest");
             test.PerformClick();
             Assert.Equal("Stop", test.Text);

@@ -32,7 +32,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
         private void InitWizard()
         {
             bgPageWebcam.ShowFromNext += BgPageWebcam_ShowFromNext;
-            bgWizardPage4.ShowFromNext += BgPageMicrophone_ShowFromNext;
+            bgPageMicrophone.ShowFromNext += BgPageMicrophone_ShowFromNext;
             bgWizardPage1.ShowFromBack += BgWizardPage1_ShowFromBack;
             bgPageWebcam.ShowFromBack += BgPageWebcam_ShowFromBack;
         }
@@ -308,7 +308,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
         {
             if (bgRbMicro.Checked)
             {
-                bgWizard1.NextTo(bgWizardPage4);
+                bgWizard1.NextTo(bgPageMicrophone);
                 _CurrentPage = CurrentPage.PageMicrophone;
             }
         }
@@ -372,7 +372,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
             this.CBCamera = new System.Windows.Forms.ComboBox();
             this.camera = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.bgWizardPage4 = new WellaVio.Forms.Wizard.bgWizardPage();
+            this.bgPageMicrophone = new WellaVio.Forms.Wizard.bgWizardPage();
             this.bgBtnTest = new WellaVio.Forms.Common.bgButton();
             this.bgWizard1.SuspendLayout();
             this.bgPageListDevices.SuspendLayout();
@@ -380,7 +380,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
             this.bgWizardPage1.SuspendLayout();
             this.bgPageWebcam.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.camera)).BeginInit();
-            this.bgWizardPage4.SuspendLayout();
+            this.bgPageMicrophone.SuspendLayout();
             this.SuspendLayout();
             // 
             // bgWizard1
@@ -393,7 +393,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
             this.bgWizard1.Controls.Add(this.bgPageListDevices);
             this.bgWizard1.Controls.Add(this.bgWizardPage1);
             this.bgWizard1.Controls.Add(this.bgPageWebcam);
-            this.bgWizard1.Controls.Add(this.bgWizardPage4);
+            this.bgWizard1.Controls.Add(this.bgPageMicrophone);
             this.bgWizard1.Controls.Add(this.bgWizardHeader1);
             this.bgWizard1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.bgWizard1.FecharName = "Close";
@@ -406,7 +406,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
             this.bgWizardPage1,
             this.bgPageListDevices,
             this.bgPageWebcam,
-            this.bgWizardPage4});
+            this.bgPageMicrophone});
             this.bgWizard1.PageTitleAsDescription = true;
             this.bgWizard1.Size = new System.Drawing.Size(546, 330);
             this.bgWizard1.TabIndex = 2;
@@ -598,16 +598,16 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
             this.label1.TabIndex = 3;
             this.label1.Text = "Select your Camera here ->";
             // 
-            // bgWizardPage4
+            // bgPageMicrophone
             // 
-            this.bgWizardPage4.Controls.Add(this.bgBtnTest);
-            this.bgWizardPage4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bgWizardPage4.IsFinishPage = false;
-            this.bgWizardPage4.Location = new System.Drawing.Point(0, 52);
-            this.bgWizardPage4.Name = "bgWizardPage4";
-            this.bgWizardPage4.Size = new System.Drawing.Size(546, 220);
-            this.bgWizardPage4.TabIndex = 5;
-            this.bgWizardPage4.Title = null;
+            this.bgPageMicrophone.Controls.Add(this.bgBtnTest);
+            this.bgPageMicrophone.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.bgPageMicrophone.IsFinishPage = false;
+            this.bgPageMicrophone.Location = new System.Drawing.Point(0, 52);
+            this.bgPageMicrophone.Name = "bgPageMicrophone";
+            this.bgPageMicrophone.Size = new System.Drawing.Size(546, 220);
+            this.bgPageMicrophone.TabIndex = 5;
+            this.bgPageMicrophone.Title = null;
             // 
             // bgBtnTest
             // 
@@ -654,7 +654,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
             this.bgPageWebcam.ResumeLayout(false);
             this.bgPageWebcam.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.camera)).EndInit();
-            this.bgWizardPage4.ResumeLayout(false);
+            this.bgPageMicrophone.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -673,7 +673,7 @@ namespace WellaVio.Norlezo.MultiFunctionEntertainment.Tester
         private WellaVio.Forms.Common.bgButton bgBtnStart;
         private WellaVio.Forms.Data.bgDataGridSearch griddevices;
         private System.Windows.Forms.DataGridViewTextBoxColumn Devices;
-        private WellaVio.Forms.Wizard.bgWizardPage bgWizardPage4;
+        private WellaVio.Forms.Wizard.bgWizardPage bgPageMicrophone;
         private WellaVio.Forms.Common.bgButton bgBtnTest;
         private WellaVio.Forms.Containers.bgPanel bgPanel1;
 
